@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class starscript3 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+	/// <summary>
+	/// Empty, so touching this object earns no star.
+	/// </summary>
+	void OnTriggerEnter () {
+	}
+
+	void Complete () {
+
+	}
+}
