@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Empty component; GetJavaUI ignores its argument and does nothing.
+/// Receives from the Android side the pay channel that the player is to use.
 /// </summary>
 public class AndroidContorl : MonoBehaviour {
 
@@ -17,5 +17,6 @@ public class AndroidContorl : MonoBehaviour {
 
     public void GetJavaUI(string uiChoose)
     {
+        AndroidManager.UIControl = uiChoose;
     }
 }

@@ -85,6 +85,9 @@ public class InAppPayments : MonoBehaviour
 				case EnumPayInfo.PayType.ERSHIYUAN:
 					AndroidManager.GetInstance().MyCallJava("OrderPrice", 7);
 					break;   
+				case EnumPayInfo.PayType.VIP:
+					AndroidManager.GetInstance().MyCallJava("OrderPrice", 8);
+					break;
 				default:
 					break;
 			}
@@ -285,6 +288,9 @@ public class InAppPayments : MonoBehaviour
 				Debug.Log("原地复活！" + PlayerPrefs.GetInt("RebornCoin"));
 				break;
 
+			case EnumPayInfo.PayType.VIP:
+				GameData.GetInstance().SetVip("yes");
+				break;
 
 			default:
 				break;
@@ -342,7 +348,7 @@ public class InAppPayments : MonoBehaviour
 
 	public void ExitGame()
 	{
-		
+		Application.Quit();
 	}
 	public void test(string t)
 	{

@@ -18,18 +18,17 @@ public class VideoSucessPanel : MonoBehaviour {
         // other values change nothing.
         if (index == 0)
         {
-            // Index 0 activates reveSprite while 1 and 5 activate powerSprite.
-            reveSprite.SetActive(true);
+            powerSprite.SetActive(true);
             toolText.text = "体力x2";
         }
         else if (index == 1)
         {
-            powerSprite.SetActive(true);
+            reveSprite.SetActive(true);
             toolText.text = "复活券x1";
         }
         else if (index == 5)
         {
-            powerSprite.SetActive(true);
+            reveSprite.SetActive(true);
             toolText.text = "复活券x1";
         }else if(index == 8)
         {
