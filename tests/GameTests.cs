@@ -186,6 +186,6 @@ public class GameTests
 		Level.Make<MainLevel>("MainLevel");
 		Input.touches = new Touch[2];
 		Engine.Frame();
-		Assert.Equal(Input.touches.ToString(), GUI.lastButton);
+		Assert.Equal("2", GUI.lastButton);
 	}
 }

@@ -38,6 +38,7 @@ public class HttpTests
 		}
 	}
 
+	// No scene holds an HttpService here: Instance makes its own.
 	[Fact]
 	public void GetGivesTheServersAnswer()
 	{

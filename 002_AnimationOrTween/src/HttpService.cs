@@ -13,7 +13,7 @@ public class HttpService : MonoBehaviour
         {
             if (_instance == null)
             {
-                _instance = new HttpService();
+                _instance = new GameObject("HttpService").AddComponent<HttpService>();
             }
 
             return _instance;
