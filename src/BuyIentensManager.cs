@@ -39,70 +39,59 @@ public class BuyIentensManager : MonoBehaviour
 	public void OnClickBuyInShopBy_SixYuan()
 	{
 		InAppPayments.NoIntents = true;
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.SIXRMB;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.SIXRMB);
 	}
 	
 	public void OnClickBuyInShopBy_TenYuan()
 	{
 		InAppPayments.NoIntents = true;
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.TENRMB;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.TENRMB);
 	}
 	
 	public void OnClickBuyInShopBy_TwentyYuan()
 	{
 		InAppPayments.NoIntents = true;
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.TWENTYRMB;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.TWENTYRMB);
 	}
 	
 	public void OnClickBuy_JumpLevel()
 	{
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.JUMPLEVELRMB;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.JUMPLEVELRMB);
 		Jumppanel.SetActive(false);
 	}
 	
 	public void OnClickBuy_WuYuan()
 	{
 		isReborn = true;
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.FIVERMB;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.FIVERMB);
 	}
 	public void OnClickBuy_ShiYuan()
 	{
 		isReborn = true;
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.SHIYUAN;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.SHIYUAN);
 	}
 	public void OnClickBuy_ErShiYuan()
 	{
 		isReborn = true;
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.ERSHIYUAN;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.ERSHIYUAN);
 	}
 
 	public void OnClickBuyInShopBy_WuYuan()
 	{
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.FIVERMB;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.FIVERMB);
 
 	}
 	public void OnClickBuyInShopBy_ShiYuan()
 	{
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.SHIYUAN;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.SHIYUAN);
 	}
 	public void OnClickBuyInShopBy_ErShiYuan()
 	{
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.ERSHIYUAN;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.ERSHIYUAN);
 	}
 	public void OnClickBuy_Revevie()
 	{
-		EnumPayInfo.PayType payState = EnumPayInfo.PayType.BUYREVIVE;
-		InAppPayments.GetInstance().RequestPurchase(payState);
+		InAppPayments.GetInstance().RequestPurchase(EnumPayInfo.PayType.BUYREVIVE);
 		Debug.Log("两元复活！");
 	}
 	//通过弹框取消购买请求。

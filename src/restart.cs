@@ -22,7 +22,7 @@ public class restart : MonoBehaviour {
 
 	//failCount
 
-	private bool func(){
+	private bool HasFailedTwice(){
 		string failStr = PlayerPrefs.GetString ("failCount", string.Empty);
 		if (failStr == string.Empty) {
 			return false;
